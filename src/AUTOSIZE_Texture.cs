@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+[Serializable]
+public class AUTOSIZE_Texture : MonoBehaviour
+{
+	public virtual new void Awake()
+	{
+		// Integer division makes this 0 for any width, for example 800 / 2 / 800 = 0. The same
+		// holds for dy.
+		int dx= Screen.width / 2 / Screen.width;
+		int dy= Screen.height / 2 / Screen.height;
+		System.Int32 positionX= dx;
+		System.Int32 positionY= dy;
+		Rect pixelInset= this.guiTexture.pixelInset;
+		pixelInset.x = positionX;
+		this.guiTexture.pixelInset = pixelInset;
+		Rect pixelInset2= this.guiTexture.pixelInset;
+		pixelInset2.y = positionY;
+		this.guiTexture.pixelInset = pixelInset2;
+	}
+
+	public virtual new void Main()
+	{
+
+	}
+}

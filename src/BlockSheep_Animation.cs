@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+using UnityScript.Lang;
+
+/// <summary>
+/// Holds no behaviour. The methods are empty.
+/// </summary>
+[Serializable]
+public class BlockSheep_Animation : MonoBehaviour
+{
+	public virtual new void Start()
+	{
+		
+	}
+
+	public virtual new void Update()
+	{
+		
+	}
+
+	public virtual new void Main()
+	{
+
+	}
+}
