@@ -44,4 +44,20 @@ public class MenuTests : Scene
 		Tap(load);
 		Assert.Equal(2, Application.loadedLevel);
 	}
+
+	[Fact]
+	public void LanguageButtonFlipsEveryPicture()
+	{
+		Texture_AutoLang picture = Script<Texture_AutoLang>(typeof(GUITexture), typeof(GUITexture_SetTexture));
+		picture.EN = new Texture();
+		picture.RU = new Texture();
+		Button_Lang lang = Script<Button_Lang>();
+		lang.Objects = new[] { picture.gameObject };
+		Engine.Send("Start");
+		Assert.Same(picture.EN, picture.guiTexture.texture);
+		Tap(lang);
+		Assert.Same(picture.RU, picture.guiTexture.texture);
+		Tap(lang);
+		Assert.Same(picture.EN, picture.guiTexture.texture);
+	}
 }
