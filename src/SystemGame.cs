@@ -31,9 +31,8 @@ public class SystemGame : MonoBehaviour {
 
 
 						PlayerMoney = 0; //Перестхраховка начала
-						// The loop stops at CountMission-1, so the last mission's score is not
-						// counted.
-						for (int i =1; i<CountMission; i++) {
+						// Sums missions 1 to CountMission, the last one included.
+						for (int i =1; i<=CountMission; i++) {
 								PlayerMoney += PlayerPrefs.GetInt ("Score_Level_" + i);
 						}
 

@@ -62,11 +62,11 @@ public class SystemLab : MonoBehaviour {
 	public virtual bool BayGadget ()
 	{
 		bool result;
-		if (PlayerPrefs.GetInt ("ActiveGadget") == 0) {
+		if (PlayerPrefs.GetInt ("ActiveGadget_1") == 0) {
 						// A purchase needs enough money and no active gadget; the saved id is the
 						// index plus one, so 0 means none.
 						if (PlayerMoney - CensGadget [indexTovar] >= 0) {
-								PlayerPrefs.SetInt ("ActiveGadget", indexTovar + 1);
+								PlayerPrefs.SetInt ("ActiveGadget_1", indexTovar + 1);
 								PlayerPrefs.SetInt ("MoneyPlayer", PlayerMoney - CensGadget [indexTovar]);
 								result = true;
 						} else { 

@@ -60,4 +60,58 @@ public class MenuTests : Scene
 		Tap(lang);
 		Assert.Same(picture.EN, picture.guiTexture.texture);
 	}
+
+	[Fact]
+	public void PlayerMoneySeedsLevelOneThenReadsTheStore()
+	{
+		SystemGame game = Script<SystemGame>();
+		game.CountMission = 1;
+		Engine.Send("Start");
+		Assert.Equal(50, PlayerPrefs.GetInt("MoneyPlayer"));
+		PlayerPrefs.SetInt("MoneyPlayer", 70);
+		Assert.Equal(70, game.GetPlayerMoney());
+	}
+
+	[Fact]
+	public void GuiShopSellsAGadgetThatALevelCanUse()
+	{
+		PlayerPrefs.SetInt("OneStart", 1);
+		PlayerPrefs.SetInt("MoneyPlayer", 200);
+		GameObject cam = Make("Camera", typeof(Camera), typeof(SystemGame));
+		cam.tag = "MainCamera";
+		SystemLab lab = Script<SystemLab>(typeof(Animation));
+		lab.MoneyGUIPlayer = Make("Money", typeof(GUIText)).guiText;
+		lab.MoneyGUIGadget = Make("Price", typeof(GUIText)).guiText;
+		lab.Gadget = Make("Gadget", typeof(GUITexture)).guiTexture;
+		lab.CensGadget = new[] { 100, 300 };
+		lab.TextureGadget = Textures("ru", 2);
+		lab.TextureGadget_En = Textures("en", 2);
+		Button_NextTovar next = Script<Button_NextTovar>();
+		next.SysLab = lab;
+		next.Next = true;
+		Button_BayGadget buy = Script<Button_BayGadget>(typeof(AudioSource));
+		buy.SysLab = lab;
+		Engine.Send("Start");
+		Assert.Equal("200", lab.MoneyGUIPlayer.text);
+
+		Tap(next);
+		lab.RefreshTovar();
+		Assert.Equal("300", lab.MoneyGUIGadget.text);
+		Assert.Same(lab.TextureGadget_En[1], lab.Gadget.texture);
+		Tap(buy);
+		Assert.Equal(0, PlayerPrefs.GetInt("ActiveGadget_1"));
+		next.Next = false;
+		Tap(next);
+		Tap(buy);
+		Assert.Equal(1, PlayerPrefs.GetInt("ActiveGadget_1"));
+		Assert.Equal("100", lab.MoneyGUIPlayer.text);
+
+		Application.LoadLevel(1);
+		Make("Camera", typeof(Camera), typeof(SystemWorld)).tag = "MainCamera";
+		Button_Active_Gadget slot = Script<Button_Active_Gadget>(typeof(GUITexture), typeof(GUITexture_SetTexture));
+		slot.NumGadget = 1;
+		slot.GadgetsTexture = Textures("gadget", 2);
+		Engine.Send("Start");
+		Assert.Same(slot.GadgetsTexture[0], slot.guiTexture.texture);
+	}
 }
