@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 
 // A level scene: the camera with SystemWorld and GUISystem, the music, the HUD counters and the sheep.
@@ -35,5 +36,42 @@ public abstract class Level : Scene
 		sheep.CellPosition = Make("Cell");
 		world.Sheep = sheep.gameObject;
 		world.Dogs = new GameObject[0];
+		GameObject ground = Make("Ground", typeof(Collider));
+		ground.transform.position = new Vector3(0, -1, 0);
+		ground.transform.localScale = new Vector3(200, 1, 200);
+	}
+
+	protected Run_Bots Dog(float x, float z)
+	{
+		Run_Bots dog = Script<Run_Bots>(typeof(NavMeshAgent), typeof(Animation), typeof(Collider));
+		dog.transform.position = new Vector3(x, 0, z);
+		dog.target = sheep.transform;
+		dog.GUISystems = gui;
+		dog.oblako_vopros = dog.oblako_sheepwaring = dog.oblako_Stack = Make("Cloud");
+		dog.oblako_vopros.tag = "Cloud";
+		world.Dogs = world.Dogs.Append(dog.gameObject).ToArray();
+		return dog;
+	}
+
+	protected static GameObject Path(float x, float z)
+	{
+		GameObject path = Make("Path", typeof(Renderer), typeof(TargetPath));
+		path.tag = "PathTargets";
+		path.transform.position = new Vector3(x, 0, z);
+		return path;
+	}
+
+	// A tap on the screen above a point of the ground, sent with the next frame.
+	protected static void Click(float x, float z)
+	{
+		Vector3 view = Camera.main.WorldToViewportPoint(new Vector3(x, 0, z));
+		Input.mousePosition = new Vector3(view.x * Screen.width, view.y * Screen.height, 0);
+		Input.pressed.Add(KeyCode.Mouse0);
+		Engine.Frame(0.1f);
+	}
+
+	protected static void Frames(int count, float deltaTime)
+	{
+		for (int i = 0; i < count; i++) Engine.Frame(deltaTime);
 	}
 }
