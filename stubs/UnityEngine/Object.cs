@@ -227,7 +227,6 @@ namespace UnityEngine
 			}
 		}
 
-		public int childCount { get { return children.Count; } }
 		public Transform GetChild(int index) { return children[index]; }
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 
