@@ -24,7 +24,7 @@ public class TapAnimPlay : MonoBehaviour
 		if (!Invers)
 		{
 			ObjectAnim.animation[NameAnimation].speed= 1f;
-			ObjectAnim.animation.Play();
+			ObjectAnim.animation.Play(NameAnimation);
 		}
 		else
 		{
@@ -32,7 +32,7 @@ public class TapAnimPlay : MonoBehaviour
 			// A negative speed needs time at the clip's end, or the clip would start at 0 and end
 			// at once.
 			ObjectAnim.animation[NameAnimation].time= ObjectAnim.animation[NameAnimation].length;
-			ObjectAnim.animation.Play();
+			ObjectAnim.animation.Play(NameAnimation);
 		}
 		if (Button_Off_On)
 			if (Invers)

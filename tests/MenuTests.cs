@@ -324,6 +324,7 @@ public class MenuTests : Scene
 		panel.ObjectAnim.active = false;
 		panel.NameAnimation = "Panel_Open";
 		panel.Button_Off_On = true;
+		panel.ObjectAnim.animation.Play("Panel_Idle");
 		Tap(panel);
 		Assert.True(panel.ObjectAnim.active && panel.ObjectAnim.animation.IsPlaying("Panel_Open"));
 		Tap(panel);
