@@ -22,6 +22,7 @@ public class Run_Bots : MonoBehaviour
 	private bool Stop;
 	private float speed_temp;
 	private float speed_gadget;
+	private float time_stack;
 	private bool Gadget_Invise;
 	private bool InviseSheep;
 	private bool Alarm = false;
@@ -77,7 +78,6 @@ public class Run_Bots : MonoBehaviour
 	public virtual void Update()
 	{
 		if (Gadget_Invise) {
-			// speed_gadget is shared with the Stack timer; each resets it to 0 when starting.
 			speed_gadget += Time.deltaTime;
 			if (speed_gadget > 10) {
 				Gadget_Invise = false;
@@ -85,8 +85,8 @@ public class Run_Bots : MonoBehaviour
 			}
 		}
 		if (stop_time) {
-			speed_gadget += Time.deltaTime;
-			if (speed_gadget > 10) {
+			time_stack += Time.deltaTime;
+			if (time_stack > 10) {
 				stop_time = false;
 				Destroy(stack);
 			}
@@ -105,7 +105,7 @@ public class Run_Bots : MonoBehaviour
 		}
 		NavMeshHit hit;
 		// A false NavMesh raycast means nothing blocks the way to the sheep, so it counts as seen.
-		if (!InviseSheep && !agent.Raycast(target.position, out hit)) {
+		if (!InviseSheep && !stop_time && !agent.Raycast(target.position, out hit)) {
 			var fwd = transform.TransformDirection(Vector3.forward);
 			var toObj = target.position - transform.position;
 			var dot = Vector3.Dot(fwd, toObj);
@@ -227,7 +227,8 @@ public class Run_Bots : MonoBehaviour
 		// A Stack holds the bot in place for 10 seconds, then the Stack object is destroyed.
 		if (obj.tag == "Stack") {
 			SetOblako(3);
-			speed_gadget = 0;
+			time_stack = 0;
+			Check_EndPos = false;
 			stack = obj.gameObject;
 			agent.SetDestination(obj.transform.position);
 			stop_time = true;

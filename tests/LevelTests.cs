@@ -217,9 +217,10 @@ public class LevelTests : Level
 		Assert.Equal(sheep.transform.position, stacks[2].transform.position);
 		Assert.True(!slots[1].gameObject.active && PlayerPrefs.GetInt("ActiveGadget_2") == 0);
 		dog.SendMessage("OnTriggerEnter", stacks[2].collider);
+		Engine.Frame(1.01f);
 		Assert.False(dog.animation.isPlaying);
 		Assert.Equal(stacks[2].transform.position, agent.destination);
-		Frames(10, 1.01f);
+		Frames(9, 1.01f);
 		Assert.False(stacks[2]);
 	}
 
