@@ -107,7 +107,7 @@ public class SystemWorld : MonoBehaviour {
 		GameObject clone;
 		// Puts a copy of Stack at the sheep's current position with a fixed rotation; the clone is
 		// not kept.
-		clone = Instantiate (Stack, Sheep.transform.position, new Quaternion (0,90, 90, 0)) as GameObject;
+		clone = Instantiate (Stack, Sheep.transform.position, Quaternion.Euler (0, 90, 90)) as GameObject;
 
 	}
 }

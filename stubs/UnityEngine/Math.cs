@@ -61,6 +61,15 @@ namespace UnityEngine
 
 		public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
 
+		// Degrees about z, then x, then y: the product qy * qx * qz of the half-angle rotations.
+		public static Quaternion Euler(float x, float y, float z)
+		{
+			double r = Math.PI / 360;
+			float sx = (float)Math.Sin(x * r), cx = (float)Math.Cos(x * r), sy = (float)Math.Sin(y * r);
+			float cy = (float)Math.Cos(y * r), sz = (float)Math.Sin(z * r), cz = (float)Math.Cos(z * r);
+			return new Quaternion(cy * sx * cz + sy * cx * sz, sy * cx * cz - cy * sx * sz, cy * cx * sz - sy * sx * cz, cy * cx * cz + sy * sx * sz);
+		}
+
 		// Rotates v by the unit quaternion q: v + w t + u x t, with u = (x, y, z) and t = 2 u x v.
 		public static Vector3 operator *(Quaternion q, Vector3 v)
 		{
