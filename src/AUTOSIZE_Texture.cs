@@ -6,7 +6,7 @@ using UnityScript.Lang;
 [Serializable]
 public class AUTOSIZE_Texture : MonoBehaviour
 {
-	public virtual new void Awake()
+	public virtual void Awake()
 	{
 		// Integer division makes this 0 for any width, for example 800 / 2 / 800 = 0. The same
 		// holds for dy.
@@ -22,7 +22,7 @@ public class AUTOSIZE_Texture : MonoBehaviour
 		this.guiTexture.pixelInset = pixelInset2;
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -12,7 +12,7 @@ public class AnimationSpeed : MonoBehaviour
 
 	public bool StartPlay;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		// The speed is set even when StartPlay is false, so a later Play of this clip runs at
 		// Speed.
@@ -21,7 +21,7 @@ public class AnimationSpeed : MonoBehaviour
 		this.animation[Name_Animation].speed= Speed;
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -6,12 +6,12 @@ using UnityScript.Lang;
 [Serializable]
 public class AutoSizer : MonoBehaviour
 {
-	public virtual new void Awake()
+	public virtual void Awake()
 	{
 		RefreshAspect();
 	}
 
-	public virtual new void RefreshAspect()
+	public virtual void RefreshAspect()
 	{
 		// Sets the x scale so that the texture keeps its pixel aspect on screen. Example: y scale
 		// 0.2, screen 16:9, texture 256x128 gives 0.2 * 0.5625 * 2 = 0.225.
@@ -24,7 +24,7 @@ public class AutoSizer : MonoBehaviour
 		this.transform.position = this.transform.localPosition;
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

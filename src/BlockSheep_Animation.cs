@@ -9,17 +9,17 @@ using UnityScript.Lang;
 [Serializable]
 public class BlockSheep_Animation : MonoBehaviour
 {
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

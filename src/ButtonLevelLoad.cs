@@ -10,14 +10,14 @@ public class ButtonLevelLoad : MonoBehaviour
 
 	public bool Lock= true;
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Lock defaults to true, so the level loads only after it is cleared.
 		if (!Lock)
 			Application.LoadLevel(Level);
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

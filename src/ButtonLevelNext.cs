@@ -6,13 +6,13 @@ using UnityScript.Lang;
 [Serializable]
 public class ButtonLevelNext : MonoBehaviour
 {
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Loads by build index. On the last scene, index + 1 does not exist.
 		Application.LoadLevel(Application.loadedLevel + 1);
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

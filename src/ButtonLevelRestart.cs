@@ -6,13 +6,13 @@ using UnityScript.Lang;
 [Serializable]
 public class ButtonLevelRestart : MonoBehaviour
 {
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Reloads the current scene by name, resetting its state.
 		Application.LoadLevel(Application.loadedLevelName);
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -10,11 +10,11 @@ public class ButtonMenuNextLevel : MonoBehaviour
 
 	public bool Next;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 	}
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// The Inspector flag picks the direction.
 		if (Next)
@@ -23,7 +23,7 @@ public class ButtonMenuNextLevel : MonoBehaviour
 			LevelSys.BackLevel();
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

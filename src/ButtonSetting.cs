@@ -10,7 +10,7 @@ public class ButtonSetting : MonoBehaviour
 
 	private bool Chek= false;
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Chek records whether the menu is open. The close branch plays the same clip backward
 		// from its end.
@@ -29,11 +29,11 @@ public class ButtonSetting : MonoBehaviour
 		}
 	}
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

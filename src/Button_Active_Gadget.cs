@@ -16,7 +16,7 @@ public class Button_Active_Gadget : MonoBehaviour
 
 	private int stackCount= 2;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		// 0 means the slot is empty. 1 and 2 select GadgetsTexture[0] and [1].
 		Id_Gadget = PlayerPrefs.GetInt("ActiveGadget_"+NumGadget);
@@ -27,7 +27,7 @@ public class Button_Active_Gadget : MonoBehaviour
 			this.gameObject.SendMessage("SetTexture", GadgetsTexture[Id_Gadget-1]);
 	}
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Gadget 1 is spent on one tap.
 		if (Id_Gadget == 1)
@@ -50,7 +50,7 @@ public class Button_Active_Gadget : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -10,7 +10,7 @@ public class Button_BayGadget : MonoBehaviour
 
 	public AudioClip Audio;
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// The purchase runs before Refresh so that the shop shows the state after buying.
 		SysLab.BayGadget();
@@ -18,7 +18,7 @@ public class Button_BayGadget : MonoBehaviour
 		this.audio.PlayOneShot(Audio);
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -12,7 +12,7 @@ public class Button_ExitTitry : MonoBehaviour
 
 	public GameObject Logo;
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// This reverses GUI_Button_Titry: both clips play backward from their end, and Logo and
 		// Titry swap visibility back.
@@ -26,7 +26,7 @@ public class Button_ExitTitry : MonoBehaviour
 		Camera.mainCamera.animation.Play("Camera_Level");
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

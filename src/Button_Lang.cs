@@ -8,7 +8,7 @@ public class Button_Lang : MonoBehaviour
 {
 	public GameObject[] Objects;
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Lang toggles between 0 and 1. A missing key reads as 0, so the first tap selects 1.
 		if (PlayerPrefs.GetInt("Lang") == 0)
@@ -18,7 +18,7 @@ public class Button_Lang : MonoBehaviour
 		RefreshAll();
 	}
 
-	public virtual new void RefreshAll()
+	public virtual void RefreshAll()
 	{
 		// Every entry needs a Texture_AutoLang component.
 		foreach (GameObject ua in Objects)
@@ -27,7 +27,7 @@ public class Button_Lang : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -13,7 +13,7 @@ public class Button_NextTovar : MonoBehaviour
 	/// <summary>
 	/// Steps the shop forward or back, depending on the Inspector flag.
 	/// </summary>
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		if (Next)
 			SysLab.NextGadget();
@@ -21,12 +21,12 @@ public class Button_NextTovar : MonoBehaviour
 			SysLab.BackGadget();
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -18,7 +18,7 @@ public class CameraFlowFree : MonoBehaviour
 
 	private Vector3 z_lerp;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		// The camera's own height is kept. Only x and z follow the target.
 		z_lerp = new Vector3(Target.transform.position.x, this.transform.position.y, Target.transform.position.z);
@@ -44,7 +44,7 @@ public class CameraFlowFree : MonoBehaviour
 		}
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		z_lerp = new Vector3(Target.transform.position.x, this.transform.position.y, Target.transform.position.z);
 		// This repeats the Start logic every frame.
@@ -66,7 +66,7 @@ public class CameraFlowFree : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

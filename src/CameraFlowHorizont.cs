@@ -12,11 +12,11 @@ public class CameraFlowHorizont : MonoBehaviour
 
 	public float MaxRight;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		float new_z= Target.transform.position.z;
 		// Moves 3% of the remaining gap each frame, so the speed depends on the frame rate.
@@ -27,7 +27,7 @@ public class CameraFlowHorizont : MonoBehaviour
 			this.transform.position= z_lerp;
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 		
 	}

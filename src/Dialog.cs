@@ -16,7 +16,7 @@ public class Dialog : MonoBehaviour
 
 	private int Index_Dialog= 0;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		// Lang 1 uses the Ru textures, and anything else uses En.
 		if (PlayerPrefs.GetInt("Lang") == 1)
@@ -28,7 +28,7 @@ public class Dialog : MonoBehaviour
 			this.animation.Play("Into");
 	}
 
-	public virtual new void NextDialog()
+	public virtual void NextDialog()
 	{
 		// Stops at the last page. Both arrays must be at least as long as the Ru array.
 		if (Index_Dialog < Dialogs_Texture_Ru.Length - 1)
@@ -41,12 +41,12 @@ public class Dialog : MonoBehaviour
 		}
 	}
 
-	public virtual new void HideDialog()
+	public virtual void HideDialog()
 	{
 		a.active = false;
 	}
 
-	public virtual new void ShowDialog()
+	public virtual void ShowDialog()
 	{
 		// Shows the dialog only the first time and saves that it has been shown.
 		if (PlayerPrefs.GetInt(KeyRetry) == 0)
@@ -56,7 +56,7 @@ public class Dialog : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -12,7 +12,7 @@ public class DialogNewMission : MonoBehaviour
 
 	public Texture NewMissionRu;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		if (PlayerPrefs.GetInt("Lang") == 0)
 			this.guiTexture.texture = NewMissionEn;
@@ -30,7 +30,7 @@ public class DialogNewMission : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

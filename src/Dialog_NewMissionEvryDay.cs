@@ -10,7 +10,7 @@ public class Dialog_NewMissionEvryDay : MonoBehaviour
 
 	public Texture EvreDayTexture_En;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		// Lang 0 uses English, and anything else uses Russian.
 		if (PlayerPrefs.GetInt("Lang") == 0)
@@ -19,7 +19,7 @@ public class Dialog_NewMissionEvryDay : MonoBehaviour
 			this.guiTexture.texture = EvreDayTexture_Ru;
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -14,7 +14,7 @@ public class FPS : MonoBehaviour
 
 	private float timeleft;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		if (!this.guiText)
 		{
@@ -27,7 +27,7 @@ public class FPS : MonoBehaviour
 		}
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		timeleft -= Time.deltaTime;
 		// Adds each frame's instantaneous rate, scaled by timeScale. The text shows the mean of
@@ -44,7 +44,7 @@ public class FPS : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

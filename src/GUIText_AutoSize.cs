@@ -21,7 +21,7 @@ public class GUIText_AutoSize : MonoBehaviour
 	/// <summary>
 	/// Runs every frame, so a change in screen size is picked up.
 	/// </summary>
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		int width= Screen.width;
 		int height= Screen.height;
@@ -59,7 +59,7 @@ public class GUIText_AutoSize : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -34,7 +34,7 @@ public class GUITexture_AutoSize : MonoBehaviour
 	/// Scales the inset once, as a percentage. Example: width 200 with Size 50 gives 100. Calling
 	/// this again would scale again.
 	/// </summary>
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		f_x = this.guiTexture.pixelInset.x;
 		f_y = this.guiTexture.pixelInset.x;
@@ -80,7 +80,7 @@ public class GUITexture_AutoSize : MonoBehaviour
 		}
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		// Update reuses the size saved in Start, so a later change in resolution moves nothing. It
 		// reapplies the position every frame.
@@ -122,7 +122,7 @@ public class GUITexture_AutoSize : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

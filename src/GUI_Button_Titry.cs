@@ -12,7 +12,7 @@ public class GUI_Button_Titry : MonoBehaviour
 
 	public GameObject Logo;
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		// Opens the credits: the menu and camera clips play forward, Titry is shown, and Logo is
 		// hidden.
@@ -25,7 +25,7 @@ public class GUI_Button_Titry : MonoBehaviour
 		Camera.mainCamera.animation.Play("Camera_Level");
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -18,7 +18,7 @@ public class TapAnimPlay : MonoBehaviour
 
 	public bool Button_Off_On;
 
-	public virtual new void OnMouseDown()
+	public virtual void OnMouseDown()
 	{
 		ObjectAnim.active = true;
 		if (!Invers)
@@ -41,7 +41,7 @@ public class TapAnimPlay : MonoBehaviour
 				Invers= true;
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -12,7 +12,7 @@ public class Texture_AutoLang : MonoBehaviour
 
 	private bool chek= false;
 
-	public virtual new void Start()
+	public virtual void Start()
 	{
 		RefreshLang();
 	}
@@ -21,12 +21,12 @@ public class Texture_AutoLang : MonoBehaviour
 	/// OnEnable refreshes again so that an object enabled later picks up a language changed while
 	/// it was inactive.
 	/// </summary>
-	public virtual new void OnEnable()
+	public virtual void OnEnable()
 	{
 		RefreshLang();
 	}
 
-	public virtual new void RefreshLang()
+	public virtual void RefreshLang()
 	{
 		// Lang 0 means EN. SetTexture must exist on a component of this object.
 		if (PlayerPrefs.GetInt("Lang") == 0)
@@ -35,7 +35,7 @@ public class Texture_AutoLang : MonoBehaviour
 			this.SendMessage("SetTexture", RU);
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -13,7 +13,7 @@ public class TriggerAlarm : MonoBehaviour
 
 	private bool chek= false;
 
-	public virtual new void OnTriggerStay(Collider obj)
+	public virtual void OnTriggerStay(Collider obj)
 	{
 		// Fires only while this renderer is visible and the parent's sound is silent, so a player
 		// who stays inside does not restart the alarm every physics step.
@@ -25,7 +25,7 @@ public class TriggerAlarm : MonoBehaviour
 		}
 	}
 
-	public virtual new void Update()
+	public virtual void Update()
 	{
 		// chek is set only by the trigger, so the 4-second countdown starts at the first alarm.
 		if (chek)
@@ -40,7 +40,7 @@ public class TriggerAlarm : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}

@@ -20,7 +20,7 @@ public class TriggerOpenSenoBase : MonoBehaviour
 
 	public int Count_Kost= 1;
 
-	public virtual new void OnTriggerEnter(Collider obj)
+	public virtual void OnTriggerEnter(Collider obj)
 	{
 		// Opens only when the player holds at least Count_Kost items, as counted by GUIsys.
 		if (obj.tag == "Player" && GUIsys.GetKostCount() >= Count_Kost)
@@ -35,7 +35,7 @@ public class TriggerOpenSenoBase : MonoBehaviour
 	/// <summary>
 	/// isOpen starts true, so the first exit plays Close even if Open never played.
 	/// </summary>
-	public virtual new void OnTriggerExit(Collider obj)
+	public virtual void OnTriggerExit(Collider obj)
 	{
 		if (obj.tag == "Player" && isOpen)
 		{
@@ -44,7 +44,7 @@ public class TriggerOpenSenoBase : MonoBehaviour
 		}
 	}
 
-	public virtual new void Main()
+	public virtual void Main()
 	{
 
 	}
