@@ -12,14 +12,10 @@ public class AUTOSIZE_Texture : MonoBehaviour
 		// holds for dy.
 		int dx= Screen.width / 2 / Screen.width;
 		int dy= Screen.height / 2 / Screen.height;
-		System.Int32 positionX= dx;
-		System.Int32 positionY= dy;
 		Rect pixelInset= this.guiTexture.pixelInset;
-		pixelInset.x = positionX;
+		pixelInset.x = dx;
+		pixelInset.y = dy;
 		this.guiTexture.pixelInset = pixelInset;
-		Rect pixelInset2= this.guiTexture.pixelInset;
-		pixelInset2.y = positionY;
-		this.guiTexture.pixelInset = pixelInset2;
 	}
 
 	public virtual void Main()

@@ -37,7 +37,7 @@ public class FPS : MonoBehaviour
 		if (timeleft <= 0)
 		{
 			// Example: 30 frames whose rates sum to 1800 show "60.00".
-			this.guiText.text = ""+(accum / frames).ToString("f2");
+			this.guiText.text = (accum / frames).ToString("f2");
 			timeleft = updateInterval;
 			accum = 0f;
 			frames = 0;

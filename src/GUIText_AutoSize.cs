@@ -32,30 +32,24 @@ public class GUIText_AutoSize : MonoBehaviour
 			this.guiText.fontSize = (int)Size_480_500;
 			Vector2 pixelOffset= this.guiText.pixelOffset;
 			pixelOffset.x = Position_480_500.x;
+			pixelOffset.y = Position_480_500.y;
 			this.guiText.pixelOffset = pixelOffset;
-			Vector2 pixelOffset2= this.guiText.pixelOffset;
-			pixelOffset2.y = Position_480_500.y;
-			this.guiText.pixelOffset = pixelOffset2;
 		}
 		else if (width <= 1000 && height <= 600)
 		{
 			this.guiText.fontSize = (int)Size_800_480;
-			Vector2 pixelOffset3= this.guiText.pixelOffset;
-			pixelOffset3.x = Position_800_480.x;
-			this.guiText.pixelOffset = pixelOffset3;
-			Vector2 pixelOffset4= this.guiText.pixelOffset;
-			pixelOffset4.y = Position_800_480.y;
-			this.guiText.pixelOffset = pixelOffset4;
+			Vector2 pixelOffset= this.guiText.pixelOffset;
+			pixelOffset.x = Position_800_480.x;
+			pixelOffset.y = Position_800_480.y;
+			this.guiText.pixelOffset = pixelOffset;
 		}
 		else if (width <= 1024 && height <= 600)
 		{
 			this.guiText.fontSize = (int)Size_1024_600;
-			Vector2 pixelOffset5= this.guiText.pixelOffset;
-			pixelOffset5.x = Position_1024_600.x;
-			this.guiText.pixelOffset = pixelOffset5;
-			Vector2 pixelOffset6= this.guiText.pixelOffset;
-			pixelOffset6.y = Position_1024_600.y;
-			this.guiText.pixelOffset = pixelOffset6;
+			Vector2 pixelOffset= this.guiText.pixelOffset;
+			pixelOffset.x = Position_1024_600.x;
+			pixelOffset.y = Position_1024_600.y;
+			this.guiText.pixelOffset = pixelOffset;
 		}
 	}
 

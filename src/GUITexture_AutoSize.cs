@@ -46,37 +46,29 @@ public class GUITexture_AutoSize : MonoBehaviour
 		{
 			Rect pixelInset= this.guiTexture.pixelInset;
 			pixelInset.width = this.guiTexture.pixelInset.width / 100f * Size_300_500;
+			pixelInset.height = this.guiTexture.pixelInset.height / 100f * Size_300_500;
 			this.guiTexture.pixelInset = pixelInset;
-			Rect pixelInset2= this.guiTexture.pixelInset;
-			pixelInset2.height = this.guiTexture.pixelInset.height / 100f * Size_300_500;
-			this.guiTexture.pixelInset = pixelInset2;
 		}
 		else if (width <= 480 && height <= 500)
 		{
-			Rect pixelInset3= this.guiTexture.pixelInset;
-			pixelInset3.width = this.guiTexture.pixelInset.width / 100f * Size_350_500;
-			this.guiTexture.pixelInset = pixelInset3;
-			Rect pixelInset4= this.guiTexture.pixelInset;
-			pixelInset4.height = this.guiTexture.pixelInset.height / 100f * Size_350_500;
-			this.guiTexture.pixelInset = pixelInset4;
+			Rect pixelInset= this.guiTexture.pixelInset;
+			pixelInset.width = this.guiTexture.pixelInset.width / 100f * Size_350_500;
+			pixelInset.height = this.guiTexture.pixelInset.height / 100f * Size_350_500;
+			this.guiTexture.pixelInset = pixelInset;
 		}
 		else if (width <= 1000 && height <= 600)
 		{
-			Rect pixelInset5= this.guiTexture.pixelInset;
-			pixelInset5.width = this.guiTexture.pixelInset.width / 100f * Size_800_480;
-			this.guiTexture.pixelInset = pixelInset5;
-			Rect pixelInset6= this.guiTexture.pixelInset;
-			pixelInset6.height = this.guiTexture.pixelInset.height / 100f * Size_800_480;
-			this.guiTexture.pixelInset = pixelInset6;
+			Rect pixelInset= this.guiTexture.pixelInset;
+			pixelInset.width = this.guiTexture.pixelInset.width / 100f * Size_800_480;
+			pixelInset.height = this.guiTexture.pixelInset.height / 100f * Size_800_480;
+			this.guiTexture.pixelInset = pixelInset;
 		}
 		else if (width <= 1024 && height <= 600)
 		{
-			Rect pixelInset7= this.guiTexture.pixelInset;
-			pixelInset7.width = this.guiTexture.pixelInset.width / 100f * Size_1024_600;
-			this.guiTexture.pixelInset = pixelInset7;
-			Rect pixelInset8= this.guiTexture.pixelInset;
-			pixelInset8.height = this.guiTexture.pixelInset.height / 100f * Size_1024_600;
-			this.guiTexture.pixelInset = pixelInset8;
+			Rect pixelInset= this.guiTexture.pixelInset;
+			pixelInset.width = this.guiTexture.pixelInset.width / 100f * Size_1024_600;
+			pixelInset.height = this.guiTexture.pixelInset.height / 100f * Size_1024_600;
+			this.guiTexture.pixelInset = pixelInset;
 		}
 	}
 
@@ -88,37 +80,29 @@ public class GUITexture_AutoSize : MonoBehaviour
 		{
 			Rect pixelInset= this.guiTexture.pixelInset;
 			pixelInset.x = Position_300_500.x;
+			pixelInset.y = Position_300_500.y;
 			this.guiTexture.pixelInset = pixelInset;
-			Rect pixelInset2= this.guiTexture.pixelInset;
-			pixelInset2.y = Position_300_500.y;
-			this.guiTexture.pixelInset = pixelInset2;
 		}
 		else if (width <= 480 && height <= 500)
 		{
-			Rect pixelInset3= this.guiTexture.pixelInset;
-			pixelInset3.x = Position_350_500.x;
-			this.guiTexture.pixelInset = pixelInset3;
-			Rect pixelInset4= this.guiTexture.pixelInset;
-			pixelInset4.y = Position_350_500.y;
-			this.guiTexture.pixelInset = pixelInset4;
+			Rect pixelInset= this.guiTexture.pixelInset;
+			pixelInset.x = Position_350_500.x;
+			pixelInset.y = Position_350_500.y;
+			this.guiTexture.pixelInset = pixelInset;
 		}
 		else if (width <= 1000 && height <= 600)
 		{
-			Rect pixelInset5= this.guiTexture.pixelInset;
-			pixelInset5.x = Position_800_480.x;
-			this.guiTexture.pixelInset = pixelInset5;
-			Rect pixelInset6= this.guiTexture.pixelInset;
-			pixelInset6.y = Position_800_480.y;
-			this.guiTexture.pixelInset = pixelInset6;
+			Rect pixelInset= this.guiTexture.pixelInset;
+			pixelInset.x = Position_800_480.x;
+			pixelInset.y = Position_800_480.y;
+			this.guiTexture.pixelInset = pixelInset;
 		}
 		else if (width <= 1024 && height <= 600)
 		{
-			Rect pixelInset7= this.guiTexture.pixelInset;
-			pixelInset7.x = Position_1024_600.x;
-			this.guiTexture.pixelInset = pixelInset7;
-			Rect pixelInset8= this.guiTexture.pixelInset;
-			pixelInset8.y = Position_1024_600.y;
-			this.guiTexture.pixelInset = pixelInset8;
+			Rect pixelInset= this.guiTexture.pixelInset;
+			pixelInset.x = Position_1024_600.x;
+			pixelInset.y = Position_1024_600.y;
+			this.guiTexture.pixelInset = pixelInset;
 		}
 	}
 

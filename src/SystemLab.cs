@@ -76,9 +76,7 @@ public class SystemLab : MonoBehaviour {
 
 				result = false;
 				}
-		if (result == true)
-						return true;
-		return false;
+		return result;
 	}
 
 	/// <summary>

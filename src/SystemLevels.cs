@@ -35,7 +35,7 @@ public class SystemLevels : MonoBehaviour
 	public virtual void Start()
 	{
 		// Overwritten below by the language branch, so only the later assignment is ever visible.
-		NameMission.guiText.text =(string)Name_Levels_Rus[0];
+		NameMission.guiText.text =Name_Levels_Rus[0];
 		// A zero score on level 1 is raised to 1 so the first level always counts as open;
 		// SetImage is skipped on that first run.
 		if(PlayerPrefs.GetInt("Score_Level_1")==0)
@@ -50,12 +50,12 @@ public class SystemLevels : MonoBehaviour
 		if(PlayerPrefs.GetInt("Lang")==0)
 		{
 
-			NameMission.guiText.text =(string)Name_Levels_Eng[Index_level-1];
+			NameMission.guiText.text =Name_Levels_Eng[Index_level-1];
 			Back_Button.guiTexture.texture= Back_En;
 		}
 		else
 		{
-			NameMission.guiText.text =(string)Name_Levels_Rus[Index_level-1];
+			NameMission.guiText.text =Name_Levels_Rus[Index_level-1];
 			Back_Button.guiTexture.texture=Back_Ru;
 		}
 		Image_Level.guiTexture.texture=Texture_ImageLevel[Index_level-1];
@@ -117,13 +117,13 @@ public class SystemLevels : MonoBehaviour
 		Image_Level.guiTexture.texture = Texture_ImageLevel[Index_level-1];
 		if(PlayerPrefs.GetInt("Lang")==0)
 		{
-			NameMission.guiText.text =(string)Name_Levels_Eng[Index_level-1];
+			NameMission.guiText.text =Name_Levels_Eng[Index_level-1];
 			Back_Button.guiTexture.texture=Back_En;
 		}
 		else
 		{
 
-			NameMission.guiText.text =(string)Name_Levels_Rus[Index_level-1];
+			NameMission.guiText.text =Name_Levels_Rus[Index_level-1];
 			Back_Button.guiTexture.texture=Back_Ru;
 
 		}

@@ -104,10 +104,9 @@ public class SystemWorld : MonoBehaviour {
 	// Делаем костёр
 	public  virtual void GadgetStackActive ()
 	{
-		GameObject clone;
 		// Puts a copy of Stack at the sheep's current position with a fixed rotation; the clone is
 		// not kept.
-		clone = Instantiate (Stack, Sheep.transform.position, Quaternion.Euler (0, 90, 90)) as GameObject;
+		Instantiate (Stack, Sheep.transform.position, Quaternion.Euler (0, 90, 90));
 
 	}
 }
