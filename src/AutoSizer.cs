@@ -17,9 +17,9 @@ public class AutoSizer : MonoBehaviour
 		// 0.2, screen 16:9, texture 256x128 gives 0.2 * 0.5625 * 2 = 0.225.
 		float aspect_ratio_f= 1.0f / Camera.main.aspect;
 		float new_scale= this.transform.localScale.y * aspect_ratio_f * this.guiElement.guiTexture.texture.width / this.guiElement.guiTexture.texture.height;
-		Vector3 scale2= this.transform.localScale;
-		scale2.x = new_scale;
-		this.transform.localScale = scale2;
+		Vector3 scale= this.transform.localScale;
+		scale.x = new_scale;
+		this.transform.localScale = scale;
 		// Copies localPosition into world position, which differ only when there is a parent.
 		this.transform.position = this.transform.localPosition;
 	}

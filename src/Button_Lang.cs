@@ -21,9 +21,9 @@ public class Button_Lang : MonoBehaviour
 	public virtual void RefreshAll()
 	{
 		// Every entry needs a Texture_AutoLang component.
-		foreach (GameObject ua in Objects)
+		foreach (GameObject item in Objects)
 		{
-			((Texture_AutoLang)ua.GetComponent(typeof(Texture_AutoLang))).RefreshLang();
+			((Texture_AutoLang)item.GetComponent(typeof(Texture_AutoLang))).RefreshLang();
 		}
 	}
 

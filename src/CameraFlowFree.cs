@@ -16,53 +16,53 @@ public class CameraFlowFree : MonoBehaviour
 
 	public float MaxBottom;
 
-	private Vector3 z_lerp;
+	private Vector3 new_position;
 
 	public virtual void Start()
 	{
 		// The camera's own height is kept. Only x and z follow the target.
-		z_lerp = new Vector3(Target.transform.position.x, this.transform.position.y, Target.transform.position.z);
+		new_position = new Vector3(Target.transform.position.x, this.transform.position.y, Target.transform.position.z);
 		// The camera follows fully only when z > MaxRight and z < MaxLeft, and x > MaxBottom and x
 		// < MaxTop. So MaxRight is the lower z limit and MaxBottom the lower x limit.
-		if (!(z_lerp.z <= MaxRight) && !(z_lerp.z >= MaxLeft) && !(z_lerp.x <= MaxBottom) && !(z_lerp.x >= MaxTop))
+		if (!(new_position.z <= MaxRight) && !(new_position.z >= MaxLeft) && !(new_position.x <= MaxBottom) && !(new_position.x >= MaxTop))
 		{
-			this.transform.position = z_lerp;
+			this.transform.position = new_position;
 		}
 		else
 		{
 			// An axis outside its range keeps the camera's current value, while the other axis
 			// still follows.
-			if (z_lerp.z < MaxRight || z_lerp.z > MaxLeft)
+			if (new_position.z < MaxRight || new_position.z > MaxLeft)
 			{
-				z_lerp.z = this.transform.position.z;
+				new_position.z = this.transform.position.z;
 			}
-			if (z_lerp.x < MaxBottom || z_lerp.x > MaxTop)
+			if (new_position.x < MaxBottom || new_position.x > MaxTop)
 			{
-				z_lerp.x = this.transform.position.x;
+				new_position.x = this.transform.position.x;
 			}
-			this.transform.position = z_lerp;
+			this.transform.position = new_position;
 		}
 	}
 
 	public virtual void Update()
 	{
-		z_lerp = new Vector3(Target.transform.position.x, this.transform.position.y, Target.transform.position.z);
+		new_position = new Vector3(Target.transform.position.x, this.transform.position.y, Target.transform.position.z);
 		// This repeats the Start logic every frame.
-		if (!(z_lerp.z <= MaxRight) && !(z_lerp.z >= MaxLeft) && !(z_lerp.x <= MaxBottom) && !(z_lerp.x >= MaxTop))
+		if (!(new_position.z <= MaxRight) && !(new_position.z >= MaxLeft) && !(new_position.x <= MaxBottom) && !(new_position.x >= MaxTop))
 		{
-			this.transform.position = z_lerp;
+			this.transform.position = new_position;
 		}
 		else
 		{
-			if (z_lerp.z < MaxRight || z_lerp.z > MaxLeft)
+			if (new_position.z < MaxRight || new_position.z > MaxLeft)
 			{
-				z_lerp.z = this.transform.position.z;
+				new_position.z = this.transform.position.z;
 			}
-			if (z_lerp.x < MaxBottom || z_lerp.x > MaxTop)
+			if (new_position.x < MaxBottom || new_position.x > MaxTop)
 			{
-				z_lerp.x = this.transform.position.x;
+				new_position.x = this.transform.position.x;
 			}
-			this.transform.position = z_lerp;
+			this.transform.position = new_position;
 		}
 	}
 

@@ -16,12 +16,12 @@ public class Run_Bots : MonoBehaviour
 	public GameObject oblako_vopros;
 	public GameObject oblako_sheepwaring;
 	public GameObject oblako_Stack;
-	private float Speed_Stupid = 1;
+	private float Time_Stupid = 1;
 	private float Speed_Stat = 6;
 	private float Speed_Run = 8;
 	private bool Stop;
 	private float speed_temp;
-	private float speed_gadget;
+	private float time_gadget;
 	private float time_stack;
 	private bool Gadget_Invise;
 	private bool InviseSheep;
@@ -34,7 +34,7 @@ public class Run_Bots : MonoBehaviour
 	/// </summary>
 	public virtual void GadgetInviseActive()
 	{
-		speed_gadget = 0;
+		time_gadget = 0;
 		Gadget_Invise = true;
 		Check_EndPos = false;
 	}
@@ -78,8 +78,8 @@ public class Run_Bots : MonoBehaviour
 	public virtual void Update()
 	{
 		if (Gadget_Invise) {
-			speed_gadget += Time.deltaTime;
-			if (speed_gadget > 10) {
+			time_gadget += Time.deltaTime;
+			if (time_gadget > 10) {
 				Gadget_Invise = false;
 				((SystemWorld)Camera.mainCamera.GetComponent(typeof(SystemWorld))).OffAllGadget();
 			}
@@ -146,13 +146,13 @@ public class Run_Bots : MonoBehaviour
 			}
 			if (!stop_time) {
 				if (!Check_EndPos) {
-					var VectorSpeed = Vector3.Distance(transform.position, agent.destination);
-					// Within 4 units of its destination the bot idles for Speed_Stupid (1 second),
+					var dist_destination = Vector3.Distance(transform.position, agent.destination);
+					// Within 4 units of its destination the bot idles for Time_Stupid (1 second),
 					// then picks a new patrol point.
-					if (VectorSpeed < 4) {
+					if (dist_destination < 4) {
 						animation.Stop();
 						time_tuping += Time.deltaTime;
-						if (time_tuping > Speed_Stupid) {
+						if (time_tuping > Time_Stupid) {
 							time_tuping = 0;
 							MoveRandomPath();
 						}

@@ -64,10 +64,10 @@ public class System_Levels : MonoBehaviour
 			Stars_Object.active = true;
 			Open_Level = true;
 			//Блокируем не по звёздасхеме а по простой
-			int Score_Start = PlayerPrefs.GetInt ("Score_Level_" + (Index_Level + 1));
+			int Score_Next = PlayerPrefs.GetInt ("Score_Level_" + (Index_Level + 1));
 			// Any score of 100 or more opens the next level by saving 50 for it, which counts as
 			// open but not yet passed.
-			if (Score >= 100 && Score_Start == 0) {
+			if (Score >= 100 && Score_Next == 0) {
 				PlayerPrefs.SetInt ("Score_Level_" + (Index_Level + 1), 50);
 			}
 
